@@ -1,0 +1,9 @@
+using Platform.Net;
+using Platform;
+
+namespace Platform.Geo
+{
+	public class GeoBase
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Platform.Geo
+{
+	public enum GeoOptimization
+	{
+		Time,
+		Distance,
+		Both
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Net.Mime;
+using Platform.Net;
+
+namespace Platform.Geo
+{
+	public abstract class GeoResponse : GeoBase
+	{
+		public String Error { get; set; }
+	}
+}

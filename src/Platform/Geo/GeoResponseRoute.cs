@@ -1,0 +1,9 @@
+namespace Platform.Geo
+{
+	public class GeoResponseRoute : GeoResponse
+	{
+		public GeoRouteStatus Status { get; set; }
+
+		public GeoRoute[] Routes { get; set; }
+	}
+}

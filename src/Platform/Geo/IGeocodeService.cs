@@ -1,0 +1,13 @@
+namespace Platform.Geo
+{
+	public enum GeoCodeStatus
+	{
+		Success,
+		UnknownError,
+		InvalidCredentials,
+		BadLocation,
+		IndexFailure,
+		NetworkFailure,
+		NotSupported
+	}
+}
