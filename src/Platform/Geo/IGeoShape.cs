@@ -1,0 +1,9 @@
+namespace Platform.Geo
+{
+	public interface IGeoShape
+	{
+		string ToWKT();
+
+		GeoRectangle GetBounds();
+	}
+}
