@@ -23,10 +23,16 @@ namespace Platform.Geo
 
 		public void Grow(double latitude, double longitude)
 		{
-			NorthwestCorner.Longitude -= longitude;
-			SoutheastCorner.Longitude += longitude;
-			NorthwestCorner.Latitude += latitude;
-			SoutheastCorner.Latitude -= latitude;
+			NorthwestCorner = new GeoPosition()
+			{
+				Latitude = NorthwestCorner.Latitude + latitude,
+				Longitude = NorthwestCorner.Longitude - longitude
+			};
+			SoutheastCorner = new GeoPosition()
+			{
+				Latitude = SoutheastCorner.Latitude - latitude,
+				Longitude = SoutheastCorner.Longitude + longitude
+			};
 		}
 
 		public GeoRectangle Union(GeoRectangle other)
