@@ -90,7 +90,8 @@ namespace Platform.Geo
 							{
 								Latitude = NorthwestCorner.Latitude,
 								Longitude = SoutheastCorner.Longitude
-							}
+							},
+						NorthwestCorner
 					}
 				}
 			};
