@@ -55,8 +55,7 @@ namespace Platform.Geo
 			{
 				var result = new StringBuilder();
 
-				var streetText = Street ?? "";
-				result.Append(streetText);
+				result.Append(Street ?? "");
 
 				var streetNumberText = StreetNumber ?? "";
 
@@ -86,9 +85,7 @@ namespace Platform.Geo
 
 				result.Append(districtText);
 
-				var countryCodeText = CountryCode ?? "";
-
-				if ((result.Length > 0) && (countryCodeText != "NLD"))
+				if ((result.Length > 0) && (CountryCode != "NLD"))
 					result.AppendFormat(", {0}", Country ?? "");
 
 				return result.ToString();
